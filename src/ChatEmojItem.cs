@@ -1,0 +1,7 @@
+namespace LMGame
+{
+	public class ChatEmojItem
+	{
+		public string mEmojName;
+	}
+}
