@@ -18,7 +18,7 @@ public static class Program {
 			} else {
 				UIGame14ChatEmotionItem item = Item(page);
 				item.SetEmotion(new ChatEmojItem { mEmojName = args[i] }, Sprites("smile", "cry", "angry"));
-				Get<Button>(item, "mItemButton").onClick.Invoke();
+				Click(item);
 				Console.WriteLine("icon " + (Get<Image>(item, "mIconImage").sprite?.name ?? "none") + ", page got " + page.mSendEmotion);
 			}
 		}
@@ -50,6 +50,10 @@ public static class Program {
 		item.mFather = page;
 		gameObject.SetActive(true);
 		return item;
+	}
+
+	public static void Click(UIGame14ChatEmotionItem item) {
+		Get<Button>(item, "mItemButton").onClick.Invoke();
 	}
 
 	public static void Wire(object target, string field, object value) {

@@ -45,8 +45,4 @@ public class Tests {
 		item.mFather = null;
 		Click(item);
 	}
-
-	private static void Click(UIGame14ChatEmotionItem item) {
-		Get<Button>(item, "mItemButton").onClick.Invoke();
-	}
 }
