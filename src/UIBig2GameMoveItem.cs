@@ -12,10 +12,7 @@ public class UIBig2GameMoveItem : MonoBehaviour {
 		base.transform.name = num.ToString();
 		this.mCurNum = num;
 		this.mFixPlayInfo = info;
-		string[] array = info.Split(new char[]
-		{
-			'/'
-		});
+		string[] array = info.Split('/');
 		// "*" marks a game-start notice, "*1" a player move with a prefix, anything else a plain
 		// "seat/move" record.
 		if (array[0] == "*") {
@@ -40,10 +37,7 @@ public class UIBig2GameMoveItem : MonoBehaviour {
 		base.transform.name = num.ToString();
 		this.mCurNum = num;
 		this.mFixPlayInfo = info;
-		string[] array = info.Split(new char[]
-		{
-			'/'
-		});
+		string[] array = info.Split('/');
 		if (array[0] == "*") {
 			this.infoParent.SetActive(false);
 			this.gameStart.gameObject.SetActive(true);
