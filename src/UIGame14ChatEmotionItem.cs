@@ -54,12 +54,12 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
 
 	private void OnDisable()
 	{
-		this.mItemButton.onClick.RemoveListener(new UnityEngine.Events.UnityAction(this.OnItemClick));
+		this.mItemButton.onClick.RemoveListener(this.OnItemClick);
 	}
 
 	private void OnEnable()
 	{
-		this.mItemButton.onClick.AddListener(new UnityEngine.Events.UnityAction(this.OnItemClick));
+		this.mItemButton.onClick.AddListener(this.OnItemClick);
 	}
 
 	public void SetEmotion(ChatEmojItem emojItem, Sprite[] sprites)
