@@ -16,10 +16,6 @@ public class UIGame14ChatEmotionItem : MonoBehaviour
 
 	private System.Collections.Generic.List<Sprite> mEmotionLists = new System.Collections.Generic.List<Sprite>();
 
-	public UIGame14ChatEmotionItem()
-	{
-	}
-
 	private void Start()
 	{
 	}
